@@ -1,0 +1,6 @@
+namespace Zalvotia.Ics.TestRoomGalsario.Localization;
+
+public class TestRoomGalsarioResource
+{
+
+}
