@@ -36,7 +36,7 @@ public class TestRoomGalsarioDbContext : DbContext
                 new ValueComparer<Dictionary<string, object>>(
                     (x, y) => ToJson(x) == ToJson(y),
                     x => ToJson(x).GetHashCode(),
-                    x => FromJson(ToJson(x))));
+                    x => new Dictionary<string, object>(x)));
             b.HasMany(x => x.SampleInfoList).WithOne().HasForeignKey(x => x.TestRoomCommissionId);
         });
 
