@@ -246,7 +246,7 @@ public class TestRoomCommission : FullAuditedAggregateRoot<Guid>, IMultiTenant
         string filePath,
         string fileName,
         string reportFilePath,
-        string reportFilename) : base(id)
+        string reportFileName) : base(id)
     {
         TenantId = tenantId;
         AcceptorSign = acceptorSign;
@@ -295,6 +295,6 @@ public class TestRoomCommission : FullAuditedAggregateRoot<Guid>, IMultiTenant
         FilePath = filePath;
         FileName = fileName;
         ReportFilePath = reportFilePath;
-        ReportFileName = reportFilename;
+        ReportFileName = reportFileName;
     }
 }
